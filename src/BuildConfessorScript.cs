@@ -79,10 +79,9 @@ namespace Confessor
             if (treeview.Nodes[0].Checked == true || treeview.Nodes[0].Nodes[3].Checked == true)
             {
                 content.Add("%1\\now.exe [Running nbtstat -c on %COMPUTERNAME%.] >> %2\\CONFESSOR.log");
-                // Both nbtstat steps append to nbtstat.log, so neither one clears it. Output from
-                // earlier runs stays in the file, and when both are ticked the cache listing comes
-                // before the session listing.
-                content.Add("nbtstat -c >> %2\\nbtstat.log 2>> %2\\error.log");
+                // The -c step replaces nbtstat.log and the -S step appends, so when both are
+                // ticked the cache listing comes before the session listing.
+                content.Add("nbtstat -c > %2\\nbtstat.log 2>> %2\\error.log");
             }
 
             if (treeview.Nodes[0].Checked == true || treeview.Nodes[0].Nodes[4].Checked == true)
