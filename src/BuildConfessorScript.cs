@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Confessor
@@ -24,10 +25,12 @@ namespace Confessor
             // The name line is left out when the name is empty, but the ID line always follows.
             if (scanObject.InvestigationName != String.Empty)
             {
-                content.Add("ECHO Investigation Name: " + scanObject.InvestigationName);
+                content.Add("ECHO Investigation Name: " + EscapeBatch(scanObject.InvestigationName));
             }
-            content.Add("ECHO Investigation ID: " + scanObject.InvestigationID);
+            content.Add("ECHO Investigation ID: " + EscapeBatch(scanObject.InvestigationID));
 
+            // A _finished.txt left by an earlier run is removed first, so it can't stand for this one.
+            content.Add("DEL %2\\_finished.txt 2> NUL");
             // This is the only line that writes CONFESSOR.log with a single '>', so it starts a
             // new log for each run. Every later line must append with '>>', or the earlier entries
             // would be lost.
@@ -52,7 +55,7 @@ namespace Confessor
             content.Add("ECHO. >> %2\\CONFESSOR.log");
 
             content.Add("Echo Operating System Version >> %2\\CONFESSOR.log");
-            content.Add("ver.exe >> %2\\CONFESSOR.log");
+            content.Add("ver >> %2\\CONFESSOR.log");
             content.Add("ECHO. >> %2\\CONFESSOR.log");
 
             //***************************************************
@@ -380,12 +383,20 @@ namespace Confessor
             //*************************************************
             content.Add("%1\\now.exe [Confessor script finished.] >> %2\\CONFESSOR.log");
             // _finished.txt is created only after every chosen step has run, so its presence shows
-            // that the script reached the end. It is appended to, so a file left over from an
-            // earlier run would still be there.
+            // that the script reached the end. One left by an earlier run is deleted at the start.
             content.Add("Echo Finished >> %2\\_finished.txt");
             // The lines are passed in the order they were added, and that order is the order in
             // which the script runs them.
             xfileactions.WriteConfessorScript(content, scanObject); 
+        }
+
+        /// <summary>
+        /// Puts a caret before each character that cmd reads as a command, pipe, redirect or quote,
+        /// and doubles '%', so typed text is echoed as it stands.
+        /// </summary>
+        static string EscapeBatch(string text)
+        {
+            return Regex.Replace(text, "[\\^&|<>\"]", "^$0").Replace("%", "%%");
         }
     } // Class
 } // Namespace

@@ -39,6 +39,7 @@ namespace Confessor.Tests
             {
                 "ECHO Investigation Name: Breach",
                 "ECHO Investigation ID: " + id,
+                @"DEL %2\_finished.txt 2> NUL",
                 @"ECHO Tool Share > %2\CONFESSOR.log",
                 @"ECHO %1 >> %2\CONFESSOR.log",
                 @"ECHO Results Share >> %2\CONFESSOR.log",
@@ -53,7 +54,7 @@ namespace Confessor.Tests
                 @"%1\now.exe >> %2\CONFESSOR.log",
                 @"ECHO. >> %2\CONFESSOR.log",
                 @"Echo Operating System Version >> %2\CONFESSOR.log",
-                @"ver.exe >> %2\CONFESSOR.log",
+                @"ver >> %2\CONFESSOR.log",
                 @"ECHO. >> %2\CONFESSOR.log",
                 @"%1\now.exe [Running nbtstat -c on %COMPUTERNAME%.] >> %2\CONFESSOR.log",
                 @"nbtstat -c > %2\nbtstat.log 2>> %2\error.log",
